@@ -1,0 +1,14 @@
+namespace TalraLor.JallaNo.Data.BusinessModels.Contracts
+{
+    using System;
+
+    /// <summary>
+    /// Flag set for a chip from FromWhen on.
+    /// </summary>
+    public interface IBlack : IOwnedEntity, ISerializableEntity
+    {
+        long ChipId { get; set; }
+        bool black { get; set; }
+        DateTime FromWhen { get; set; }
+    }
+}

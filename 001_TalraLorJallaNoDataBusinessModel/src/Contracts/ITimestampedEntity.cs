@@ -1,0 +1,12 @@
+namespace TalraLor.JallaNo.Data.BusinessModels.Contracts
+{
+    using System;
+
+    /// <summary>
+    /// Last-change time carried by timestamped entities.
+    /// </summary>
+    public interface ITimestampedEntity
+    {
+        DateTime Timestamp { get; set; }
+    }
+}

@@ -1,0 +1,72 @@
+using Demo_API_TalraLor.Services;
+using Demo_API_TalraLor.ViewModels.Data;
+using TalraLor.JallaNo.Data.BusinessModels.Factories.Contracts;
+using System.Collections.ObjectModel;
+using System.Linq;
+
+
+namespace Demo_API_TalraLor.ViewModels
+{
+    /// <summary>
+    /// One ChipUI per chip, each with its own ChipService built from the shared factories.
+    /// </summary>
+    public class ManageRincesViewModel : AbstractPropertyChangedViewModel
+    {
+        ObservableCollection<ChipUI> _managedChips;
+
+        public ObservableCollection<ChipUI> ManagedChips
+        {
+            get { return _managedChips; }
+            set
+            {
+                _managedChips = value;
+                OnPropertyChanged("ManagedChips");
+            }
+        }
+
+        ChipUI _selectedManagedChip;
+
+        public ChipUI SelectedManagedChip
+        {
+            get { return _selectedManagedChip; }
+            set
+            {
+                _selectedManagedChip = value;
+                OnPropertyChanged("SelectedManagedChip");
+            }
+        }
+
+
+        public ManageRincesViewModel(MainViewModel vm,
+                     IRinceFactory rinceFactory,
+                     IWashFactory washFactory,
+                     IBlackFactory blackFactory)
+        {
+            this.Vm = vm;
+
+            ManagedChips = new ObservableCollection<ChipUI>();
+
+
+            // Needs vm.ChipsVM and vm.RincesVM loaded before this constructor runs.
+            foreach (ChipViewModel chip in vm.ChipsVM.Chips)
+            {
+                ChipService cs = new ChipService(chip, rinceFactory, washFactory, blackFactory);
+
+                ChipUI chipUI = new ChipUI(chip, vm, cs);
+
+                // A chip is marked for rinsing when any rinces entry has its Id. This is a
+                // snapshot taken once, at construction.
+                chipUI.ToRince = vm.RincesVM.Rinces.Any(o => o.ChipId == chip.Id);
+
+                ManagedChips.Add(chipUI);
+            }
+
+
+
+        }
+
+
+
+
+    }
+}
