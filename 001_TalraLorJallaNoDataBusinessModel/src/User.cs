@@ -53,7 +53,7 @@ namespace TalraLor.JallaNo.Data.BusinessModels
 			HasMessagingModule = hasMessagingModule;
 			HasOrdersModule = hasOrdersModule;
 			HasTalraLorModule = hasTalraLorModule;
-			HasKOLLYtrackModule = hasKollYtrackModule;
+			HasFenvaZaModule = hasKollYtrackModule;
 			HasRoadbookModule = hasRoadbookModule;
 			HasEventModule = hasEventModule;
 			Accesses = accesses;
@@ -105,9 +105,9 @@ namespace TalraLor.JallaNo.Data.BusinessModels
 		public bool HasTalraLorModule { get; set; }
 
 		/// <summary>
-		/// Gets or sets a value that whether the current instance has the KOLLYtrack module or not.
+		/// Gets or sets a value that whether the current instance has the FenvaZa module or not.
 		/// </summary>
-		public bool HasKOLLYtrackModule { get; set; }
+		public bool HasFenvaZaModule { get; set; }
 
 		/// <summary>
 		/// Gets or sets a value that whether the current instance has the roadbook module or not.

@@ -1,5 +1,4 @@
 using TalraLor.JallaNo.Data.BusinessModels;
-using TalraLor.JallaNo.Data.BusinessModels.Contracts.Sync;
 using TalraLor.JallaNo.Data.BusinessModels.Orders;
 using System.Windows;
 

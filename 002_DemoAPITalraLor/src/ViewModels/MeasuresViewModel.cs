@@ -52,7 +52,7 @@ namespace Demo_API_TalraLor.ViewModels
         }
 
 
-        public void GetMeasures(DateTime? date)
+        public void GetMeasures(DateTime? date = null)
         {
             string json;
             try

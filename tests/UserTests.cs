@@ -1,0 +1,23 @@
+using System.Collections.ObjectModel;
+using System.Linq;
+using Demo_API_TalraLor.ViewModels.Data;
+using Newtonsoft.Json;
+using TalraLor.JallaNo.Data.BusinessModels;
+using Xunit;
+
+namespace Demo_API_TalraLor.Tests
+{
+    public class UserTests
+    {
+        [Fact]
+        public void UsersFromServerJsonGetTheirAccessesAsUserAccessItems()
+        {
+            string json = "[{\"Id\":1,\"Name\":\"Demo\",\"Accesses\":[{\"Id\":11,\"UserId\":1,\"FirstName\":\"Ada\",\"LastName\":\"Lind\"}]}]";
+
+            var users = JsonConvert.DeserializeObject<ObservableCollection<UserViewModel>>(json);
+
+            Assert.IsType<UserAccess>(users.Single().Accesses.Single());
+            Assert.Equal("1 - Lind Ada", users.Single().DisplayedAccesses);
+        }
+    }
+}
