@@ -12,7 +12,7 @@ namespace Demo_API_TalraLor.Services
     /// </summary>
     public class ChipService
     {
-        private readonly ChipViewModel _chip;
+        private ChipViewModel _chip;
         private readonly IRinceFactory _rinceFactory;
         private readonly IWashFactory _washFactory;
         private readonly IBlackFactory _blackFactory;
@@ -24,6 +24,12 @@ namespace Demo_API_TalraLor.Services
             _washFactory = washFactory;
             _blackFactory = blackFactory;
         }
+
+        /// <summary>
+        /// The chip whose flags are posted; ChipUI points it at itself, as it holds the flags that
+        /// change.
+        /// </summary>
+        internal ChipViewModel Chip { set { _chip = value; } }
 
         public Black UpdateBlack()
         {

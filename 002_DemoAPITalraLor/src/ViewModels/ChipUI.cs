@@ -22,6 +22,7 @@ namespace Demo_API_TalraLor.ViewModels
         {
             _vm = vm;
             _chipService = chipService;
+            _chipService.Chip = this;
         }
 
         /// <summary>
@@ -33,6 +34,7 @@ namespace Demo_API_TalraLor.ViewModels
         {
             _vm = vm;
             _chipService = chipService;
+            _chipService.Chip = this;
             // Copies every field of the given chip, so later flag edits change this wrapper and
             // not the source object.
             this.Id = c.Id;
