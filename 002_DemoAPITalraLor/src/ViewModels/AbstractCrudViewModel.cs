@@ -100,8 +100,8 @@ namespace Demo_API_TalraLor.ViewModels
             Timestamp = typeof(TI).GetInterfaces().Contains(typeof(ITimestampedEntity)) && Entities.Any()
                 ? Entities.Select(e => (ITimestampedEntity) (object) e)
                     .Max(e => e.Timestamp)
-                    .AddMinutes(-1).ToString("yyyyMMddhhmmss")
-                : DateTime.Now.ToString("yyyyMMddhhmmss");
+                    .AddMinutes(-1).ToString("yyyyMMddHHmmss")
+                : DateTime.Now.ToString("yyyyMMddHHmmss");
         }
 
         protected abstract TI CreateNewEntity(int userId);
