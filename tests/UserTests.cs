@@ -3,6 +3,7 @@ using System.Linq;
 using Demo_API_TalraLor.ViewModels.Data;
 using Newtonsoft.Json;
 using TalraLor.JallaNo.Data.BusinessModels;
+using TalraLor.JallaNo.Data.BusinessModels.Contracts;
 using Xunit;
 
 namespace Demo_API_TalraLor.Tests
@@ -18,6 +19,7 @@ namespace Demo_API_TalraLor.Tests
 
             Assert.IsType<UserAccess>(users.Single().Accesses.Single());
             Assert.Equal("1 - Lind Ada", users.Single().DisplayedAccesses);
+            Assert.Equal(DateExtensions.Never, users.Single().Accesses.Single().AccessTo);
         }
     }
 }

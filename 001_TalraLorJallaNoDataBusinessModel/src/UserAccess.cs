@@ -12,15 +12,15 @@ namespace TalraLor.JallaNo.Data.BusinessModels
 	public class UserAccess : TimestampedEntity, IUserAccess
     {
 	    /// <summary>
-	    /// AccessTo defaults to the current local time, not to DateExtensions.Never. An access
-	    /// built this way therefore ends at its creation moment unless AccessTo is set.
+	    /// AccessTo defaults to DateExtensions.Never, so an access built this way does not expire
+	    /// unless AccessTo is set.
 	    /// </summary>
 	    public UserAccess()
 	    {
 		    Language = string.Empty;
 
 		    AccessFrom = DateTime.Now;
-		    AccessTo = DateTime.Now;
+		    AccessTo = DateExtensions.Never;
 	    }
 
 	    /// <summary>
