@@ -232,11 +232,12 @@ namespace Demo_API_TalraLor
                 // turns into TextError.
                 UserAccessViewModel userAccess = UserAccessesVM.UserAccesses.FirstOrDefault(o => o.Id == RESTHandler.UserAccessId);
                 int userId = userAccess.UserId;
-                // First throws InvalidOperationException when the signed-in user has no delivery
-                // point as customer, so every later screen (fillings, orders) stays null. When
-                // several points share that customer id, only the first in list order is used.
-                long deliveryPointId = DeliveryPointsVM.Entities.First(deliveryPoint => deliveryPoint.CustomerId == userId).Id;
-                DeliveryPointFillingsVM = await Task.Run(() => new DeliveryPointFillingsViewModel(this, dispatcher, deliveryPointId, _deliveryPointFillingFactory));
+                // When the signed-in user has no delivery point as customer, the fillings screen
+                // stays null and the orders screen is still built. When several points share that
+                // customer id, only the first in list order is used.
+                long deliveryPointId = DeliveryPointsVM.Entities.FirstOrDefault(deliveryPoint => deliveryPoint.CustomerId == userId)?.Id ?? 0;
+                if (deliveryPointId != 0)
+                    DeliveryPointFillingsVM = await Task.Run(() => new DeliveryPointFillingsViewModel(this, dispatcher, deliveryPointId, _deliveryPointFillingFactory));
                 OrdersVM = await Task.Run(() => new OrdersViewModel(this, dispatcher, _orderFactory));
 
             }
