@@ -42,7 +42,7 @@ namespace Demo_API_TalraLor.Tests
             Assert.Contains(screen.Entities, e => text(e) == marker + " (Modified)");
 
             Run(screen, "DoDeleteExisting");
-            Assert.DoesNotContain(screen.Entities, e => text(e).StartsWith(marker));
+            Assert.DoesNotContain(screen.Entities, e => text(e)?.StartsWith(marker) == true);
         }
 
         [Fact]
@@ -66,6 +66,10 @@ namespace Demo_API_TalraLor.Tests
             Run(screen, "DoDeleteExisting");
             Run(screen, "DoGetFromId");
             Assert.Empty(screen.Entities);
+
+            screen.Level = "x";
+            Call(screen, "DoGetFromLevel");
+            Assert.StartsWith("CustomVehicleTypesViewModel : ", _vm.TextError);
         }
 
         [Fact]

@@ -49,7 +49,7 @@ namespace Demo_API_TalraLor.ViewModels
         private void DoGetFromLevel()
         {
             // Clears the previous error before the request.
-            Vm.SetTextError<ChipTypesViewModel>("");
+            Vm.SetTextError<CustomVehicleTypesViewModel>("");
             try
             {
                 var r = RESTHandler.GetResult(string.Format("/{0}/fromLevel/{1}", Path, Level));
@@ -57,7 +57,7 @@ namespace Demo_API_TalraLor.ViewModels
             }
             catch (Exception ex)
             {
-                Vm.SetTextError<ChipTypesViewModel>(ex.ToString());
+                Vm.SetTextError<CustomVehicleTypesViewModel>(ex.ToString());
                 Entities = new ObservableCollection<CustomVehicleType>();
             }
         }
