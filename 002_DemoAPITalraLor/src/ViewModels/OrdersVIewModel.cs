@@ -92,8 +92,9 @@ namespace Demo_API_TalraLor.ViewModels
 
         protected override IOrder FindExistingEntity()
         {
-            // Matches by prefix, so orders edited once or more are still found.
-            return Entities.FirstOrDefault(cvt => cvt.InternalRemark.StartsWith(_orderInternalRemark));
+            // Matches by prefix, so orders edited once or more are still found; a null remark never
+            // matches.
+            return Entities.FirstOrDefault(cvt => cvt.InternalRemark?.StartsWith(_orderInternalRemark) == true);
         }
     }
 }
