@@ -50,10 +50,16 @@ namespace Demo_API_TalraLor
             Running = true;
             Task.Factory.StartNew(() =>
             {
-                _action();
-                // Reset through the dispatcher so CanExecuteChanged is raised on the UI thread
-                // that owns the bound controls.
-                _dispatcher.Invoke(new Action(() => { Running = false; }));
+                try
+                {
+                    _action();
+                }
+                finally
+                {
+                    // Reset through the dispatcher so CanExecuteChanged is raised on the UI thread
+                    // that owns the bound controls, also when the action throws.
+                    _dispatcher.Invoke(new Action(() => { Running = false; }));
+                }
             });
         }
     }

@@ -50,16 +50,16 @@ namespace Demo_API_TalraLor.ViewModels
 
                 // Checks run in field order; the first failure's message is shown and nothing is
                 // posted.
-                if (ChipKey1 == "") throw new Exception("Chip key 1 is empty");
+                if (string.IsNullOrEmpty(ChipKey1)) throw new Exception("Chip key 1 is empty");
                 measure.ChipKey1 = ChipKey1;
 
-                if (ChipKey2 == "") throw new Exception("Chip key 2 is empty");
+                if (string.IsNullOrEmpty(ChipKey2)) throw new Exception("Chip key 2 is empty");
                 measure.ChipKey2 = ChipKey2;
 
                 measure.ProductNumber = SelectedProduct.ProductNo;
                 measure.MeasureType = MesureType.MANUALLY;
                 measure.VehicleId = SelectedVehicle.Id;
-                if (Weight == "") throw new Exception("Weight is empty");
+                if (string.IsNullOrEmpty(Weight)) throw new Exception("Weight is empty");
                 // Parsed with the current culture; non-numeric text throws and its message is
                 // shown.
                 measure.NetWeight = decimal.Parse(Weight);

@@ -68,76 +68,82 @@ namespace Demo_API_TalraLor.ViewModels
             // The button is disabled while posting, so the tour cannot be started twice at once.
             ButtonEnabled = false;
 
-            var measures = new List<Measure>();
-            // Takes the first four user ids and casts them to int; ids beyond the int range would
-            // overflow.
-            var customerIds = _mainViewModel.UsersVM.Users.Select(o => o.Id).Take(4).Select(c => (int)c).ToArray();
-
-            if (customerIds.Length < 4)
+            try
             {
-                // With no users at all there is no id to copy, so the tour stops before any
-                // measure is built.
-                if (customerIds.Length == 0)
+                var measures = new List<Measure>();
+                // Takes the first four user ids and casts them to int; ids beyond the int range would
+                // overflow.
+                var customerIds = _mainViewModel.UsersVM.Users.Select(o => o.Id).Take(4).Select(c => (int)c).ToArray();
+
+                if (customerIds.Length < 4)
                 {
-                    throw new Exception("No customer exists, impossible to create measures");
+                    // With no users at all there is no id to copy, so the tour stops before any
+                    // measure is built.
+                    if (customerIds.Length == 0)
+                    {
+                        throw new Exception("No customer exists, impossible to create measures");
+                    }
+
+                    // With one to three users, the four slots are all filled with the first id. For
+                    // example, ids {7, 9} become {7, 7, 7, 7}.
+                    Array.Resize(ref customerIds, 4);
+                    customerIds[1] = customerIds[0];
+                    customerIds[2] = customerIds[0];
+                    customerIds[3] = customerIds[0];
                 }
 
-                // With one to three users, the four slots are all filled with the first id. For
-                // example, ids {7, 9} become {7, 7, 7, 7}.
-                Array.Resize(ref customerIds, 4);
-                customerIds[1] = customerIds[0];
-                customerIds[2] = customerIds[0];
-                customerIds[3] = customerIds[0];
-            }
-
-            // Gross weights are in kg; with tare 85, the first net weight is 3754 - 85 = 3669.
-            measures.Add(GenerateMeasure(customerIds[0], 3754));
-            measures.Add(GenerateMeasure(customerIds[1], 4400));
-            measures.Add(GenerateMeasure(customerIds[2], 7920));
-            measures.Add(GenerateMeasure(customerIds[3], 6786));
+                // Gross weights are in kg; with tare 85, the first net weight is 3754 - 85 = 3669.
+                measures.Add(GenerateMeasure(customerIds[0], 3754));
+                measures.Add(GenerateMeasure(customerIds[1], 4400));
+                measures.Add(GenerateMeasure(customerIds[2], 7920));
+                measures.Add(GenerateMeasure(customerIds[3], 6786));
             
-            // The tour-end measure goes last, after all four weighings.
-            measures.Add(GenerateTourEnd());
+                // The tour-end measure goes last, after all four weighings.
+                measures.Add(GenerateTourEnd());
 
-            var errorCount = 0;
+                var errorCount = 0;
 
-            // Every measure is tried even after one fails; a null result or an exception counts as
-            // one error.
-            foreach (var m in measures)
-            {
-                try
+                // Every measure is tried even after one fails; a null result or an exception counts as
+                // one error.
+                foreach (var m in measures)
                 {
-                    var createdMeasure = _measureService.PostMeasure(m);
+                    try
+                    {
+                        var createdMeasure = _measureService.PostMeasure(m);
 
-                    if (createdMeasure == null)
+                        if (createdMeasure == null)
+                            errorCount++;
+                    }
+                    catch (Exception)
+                    {
                         errorCount++;
+                    }
                 }
-                catch (Exception)
+
+                if (errorCount == 0)
                 {
-                    errorCount++;
+                    _mainViewModel.TextError = "All Measures have been sent successfully";
+                    // Refreshing the measures list changes bound collections, so it runs on the UI
+                    // dispatcher.
+                    _dispatcher.Invoke(() =>
+                    {
+                        _mainViewModel.MeasuresVM.Measures.Clear();
+                        _mainViewModel.MeasuresVM.GetMeasures();
+                        // This switches the view to tab index 8.
+                        _mainViewModel.SelectedIndex = 8; // on the View
+                    });
                 }
+                else
+                {
+                    _mainViewModel.TextError = errorCount + " Measure(s) couldn't be sent";
+                }
+            }
+            catch (Exception e)
+            {
+                // A measure cannot be built, for example when there are no users or no vehicle.
+                _mainViewModel.TextError = e.Message;
             }
 
-            if (errorCount == 0)
-            {
-                _mainViewModel.TextError = "All Measures have been sent successfully";
-                // Refreshing the measures list changes bound collections, so it runs on the UI
-                // dispatcher.
-                _dispatcher.Invoke(() =>
-                {
-                    _mainViewModel.MeasuresVM.Measures.Clear();
-                    _mainViewModel.MeasuresVM.GetMeasures();
-                    // This switches the view to tab index 8.
-                    _mainViewModel.SelectedIndex = 8; // on the View
-                });
-            }
-            else
-            {
-                _mainViewModel.TextError = errorCount + " Measure(s) couldn't be sent";
-            }
-
-            // Not reached if a measure cannot be built, for example when there are no users or no
-            // vehicle, so the button stays disabled after such an exception.
             ButtonEnabled = true;
         }
 
