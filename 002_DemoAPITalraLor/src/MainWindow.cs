@@ -25,14 +25,17 @@ namespace Demo_API_TalraLor {
             try {
                 if (TextBoxUserAccessId.Text == "") {
                     MessageBox.Show("User access id cannot be empty");
+                    listsWindow.Close();
                     return;
                 }
                 if (TextBoxKey.Text == "") {
                     MessageBox.Show("Crypto key cannot be empty");
+                    listsWindow.Close();
                     return;
                 }
                 if (TextBoxServerAddress.Text == "") {
                     MessageBox.Show("Server address cannot be empty");
+                    listsWindow.Close();
                     return;
                 }
                 RESTHandler.UserAccessId = long.Parse(TextBoxUserAccessId.Text);

@@ -76,12 +76,13 @@ namespace Demo_API_TalraLor.Services
             var r = "";
             try
             {
-                // Here the post is inside the try, so a failed post is also rethrown as a new
-                // exception carrying r, which has not been assigned yet.
+                // Here the post is inside the try; a failed post leaves r empty and passes through
+                // unchanged. Only a reply that cannot be deserialized is rethrown, with the response
+                // text as the message.
                 r = RESTHandler.PostObject("Rinces/", rinceToSend);
                 updatedRince = JsonConvert.DeserializeObject<Rince>(r);
             }
-            catch (Exception)
+            catch (Exception) when (r != "")
             {
                 throw new Exception(r);
             }

@@ -34,7 +34,7 @@ namespace Demo_API_TalraLor.ViewModels
                 }
                 catch (Exception ex)
                 {
-                    Vm.SetTextError<ProductsViewModel>(ex.ToString());
+                    Vm.SetTextError<RincesHistoryViewModel>(ex.ToString());
                     
                 }
             }

@@ -41,7 +41,7 @@ namespace Demo_API_TalraLor.ViewModels
             }
             catch (Exception ex)
             {
-                Vm.SetTextError<RincesHistoryViewModel>(ex.ToString());
+                Vm.SetTextError<RincesViewModel>(ex.ToString());
                 Rinces = new ObservableCollection<RinceViewModel>();
             }
 
