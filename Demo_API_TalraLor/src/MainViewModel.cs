@@ -60,8 +60,8 @@ namespace Demo_API_TalraLor
         public UsersViewModel UsersVM { get { return _usersVM; } set { _usersVM = value; OnPropertyChanged(nameof(UsersVM)); } }
         private UserAccessesViewModel _userAccessesVM;
         public UserAccessesViewModel UserAccessesVM { get { return _userAccessesVM; } set { _userAccessesVM = value; OnPropertyChanged(nameof(UserAccessesVM)); } }
-        private BlacksViewModel _BlacksVM;
-        public BlacksViewModel BlacksVM { get { return _BlacksVM; } set { _BlacksVM = value; OnPropertyChanged(nameof(BlacksVM)); } }
+        private BlacksViewModel _blacksVM;
+        public BlacksViewModel BlacksVM { get { return _blacksVM; } set { _blacksVM = value; OnPropertyChanged(nameof(BlacksVM)); } }
         private VehiclesViewModel _vehiclesVM;
         public VehiclesViewModel VehiclesVM { get { return _vehiclesVM; } set { _vehiclesVM = value; OnPropertyChanged(nameof(VehiclesVM)); } }
         private CustomVehicleTypesViewModel _customVehicleTypesVM;
@@ -256,20 +256,20 @@ namespace Demo_API_TalraLor
         {
             try
             {
-                long selecteId = 0;
+                long selectedId = 0;
 
                 if (BlacksHistoryVM != null)
                 {
                     if (BlacksHistoryVM.SelectedChip != null)
                     {
-                        selecteId = BlacksHistoryVM.SelectedChip.Id;
+                        selectedId = BlacksHistoryVM.SelectedChip.Id;
                     }
                 }
 
                 // The selected id has to be read before this point, because the next line replaces
                 // the history model it comes from.
                 BlacksVM = new BlacksViewModel(this);
-                BlacksHistoryVM = new BlacksHistoryViewModel(this, selecteId);
+                BlacksHistoryVM = new BlacksHistoryViewModel(this, selectedId);
             }
             catch (Exception e)
             {
@@ -285,18 +285,18 @@ namespace Demo_API_TalraLor
         {
             try
             {
-                long selecteId = 0;
+                long selectedId = 0;
 
                 if (WashesHistoryVM != null)
                 {
                     if (WashesHistoryVM.SelectedChip != null)
                     {
-                        selecteId = WashesHistoryVM.SelectedChip.Id;
+                        selectedId = WashesHistoryVM.SelectedChip.Id;
                     }
                 }
 
                 WashesVM = new WashesViewModel(this);
-                WashesHistoryVM = new WashesHistoryViewModel(this, selecteId);
+                WashesHistoryVM = new WashesHistoryViewModel(this, selectedId);
             }
             catch (Exception e)
             {
@@ -312,18 +312,18 @@ namespace Demo_API_TalraLor
         {
             try
             {
-                long selecteId = 0;
+                long selectedId = 0;
 
                 if (RincesHistoryVM != null)
                 {
                     if (RincesHistoryVM.SelectedChip != null)
                     {
-                        selecteId = RincesHistoryVM.SelectedChip.Id;
+                        selectedId = RincesHistoryVM.SelectedChip.Id;
                     }
                 }
 
                 RincesVM = new RincesViewModel(this);
-                RincesHistoryVM = new RincesHistoryViewModel(this, selecteId);
+                RincesHistoryVM = new RincesHistoryViewModel(this, selectedId);
             }
             catch (Exception e)
             {

@@ -36,7 +36,7 @@ namespace Demo_API_TalraLor.ViewModels
 
         protected override ICustomDeliveryPointType FindExistingEntity()
         {
-            return Entities.FirstOrDefault(cvt => cvt.Name.StartsWith(_customDeliveryPointTypeName));
+            return Entities.FirstOrDefault(deliveryPointType => deliveryPointType.Name.StartsWith(_customDeliveryPointTypeName));
         }
     }
 

@@ -32,10 +32,10 @@ namespace Demo_API_TalraLor.ViewModels
             var fillingDate = DateTime.Now;
             var percentage = 100;
             var capacity = 5000;
-            byte type = 1;
-            // A new filling is set to 100 percent of a 5000 capacity, type 1, dated now; an id of
+            byte source = 1;
+            // A new filling is set to 100 percent of a 5000 capacity, source 1, dated now; an id of
             // 0 is passed for the new entity.
-            return _deliveryPointFillingFactory.Create(0, _deliveryPointId, fillingDate, percentage, capacity, type, userId);
+            return _deliveryPointFillingFactory.Create(0, _deliveryPointId, fillingDate, percentage, capacity, source, userId);
         }
 
         protected override IDeliveryPointFilling EditExistingEntity(IDeliveryPointFilling existingEntity)

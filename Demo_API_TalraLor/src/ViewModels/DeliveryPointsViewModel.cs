@@ -26,21 +26,21 @@ namespace Demo_API_TalraLor.ViewModels
                     .Id;
             // Only odd custom vehicle type ids and odd product numbers are kept; each list is then
             // joined with commas, for example 1,3,5.
-            var customVehicleTypesId =
+            var customVehicleTypeIds =
                 Vm.CustomVehicleTypesVM.Entities.Where(customVehicleType => customVehicleType.CustomerId == userId)
                     .Select(customVehicleType => customVehicleType.Id)
                     .Where(id => id%2 == 1);
-            var productTypesNumbers = Vm.ProductsVM.Products.Select(product => product.ProductNo).Where(no => no%2 == 1);
+            var productNumbers = Vm.ProductsVM.Products.Select(product => product.ProductNo).Where(no => no%2 == 1);
             var meteorologicalStationId = Vm.MeteorologicalStationsVM.MeteorologicalStations.First().Id;
             // Uses the first and last loaded address; with one address both ids are the same.
             var firstAddressId = Vm.AddressesVM.Addresses.First().Id;
             var lastAddressId = Vm.AddressesVM.Addresses.Last().Id;
 
-            var productTypes = string.Join(",", productTypesNumbers);
-            var customVehicleTypesIds = string.Join(",", customVehicleTypesId);
+            var supportedProductNumbers = string.Join(",", productNumbers);
+            var supportedVehicleTypeIds = string.Join(",", customVehicleTypeIds);
             return _deliveryPointFactory.Create(0, typeId, "EXTERNAL", _customDeliveryPointInfo1, "INFO2", "INFO3", "INFO4", 
                 firstAddressId, lastAddressId, "officeRemark", "internalRemark", "reportRemark",
-                98.435, 7.5436, 9.999, 8.888, productTypes, customVehicleTypesIds, "4D", 4444, 90, 8000,
+                98.435, 7.5436, 9.999, 8.888, supportedProductNumbers, supportedVehicleTypeIds, "4D", 4444, 90, 8000,
                 new DateTime(2016, 5, 4), false, 100, 
                 meteorologicalStationId, true, 66, Never, userId);
         }
@@ -56,7 +56,7 @@ namespace Demo_API_TalraLor.ViewModels
         /// </summary>
         protected override IDeliveryPoint FindExistingEntity()
         {
-            return Entities.FirstOrDefault(cvt => cvt.Info1.StartsWith(_customDeliveryPointInfo1));
+            return Entities.FirstOrDefault(deliveryPoint => deliveryPoint.Info1.StartsWith(_customDeliveryPointInfo1));
         }
     }
 

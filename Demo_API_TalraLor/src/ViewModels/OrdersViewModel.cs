@@ -94,7 +94,7 @@ namespace Demo_API_TalraLor.ViewModels
         {
             // Matches by prefix, so orders edited once or more are still found; a null remark never
             // matches.
-            return Entities.FirstOrDefault(cvt => cvt.InternalRemark?.StartsWith(_orderInternalRemark) == true);
+            return Entities.FirstOrDefault(order => order.InternalRemark?.StartsWith(_orderInternalRemark) == true);
         }
     }
 }
