@@ -98,7 +98,7 @@ namespace Demo_API_TalraLor.ViewModels
             Path = path;
             GetEntities();
             Timestamp = typeof(TI).GetInterfaces().Contains(typeof(ITimestampedEntity)) && Entities.Any()
-                ? Entities.Select(e => (ITimestampedEntity) (object) e)
+                ? Entities.Select(e => (ITimestampedEntity) e)
                     .Max(e => e.Timestamp)
                     .AddMinutes(-1).ToString("yyyyMMddHHmmss")
                 : DateTime.Now.ToString("yyyyMMddHHmmss");

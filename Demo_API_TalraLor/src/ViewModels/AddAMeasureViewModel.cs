@@ -74,8 +74,7 @@ namespace Demo_API_TalraLor.ViewModels
                 // lists must be loaded.
                 int userId = Vm.UserAccessesVM.UserAccesses.FirstOrDefault(o => o.Id == RESTHandler.UserAccessId).UserId;
                 measure.CustomerNumber = Vm.UsersVM.Users.FirstOrDefault(o => o.Id == userId).CustomerNumber;
-                MeasureService m_service = new MeasureService();
-                measure = m_service.PostMeasure(measure);
+                measure = new MeasureService().PostMeasure(measure);
             }
             catch (Exception ex)
             {

@@ -38,7 +38,7 @@ namespace Demo_API_TalraLor.ViewModels
             // Copies every field of the given chip, so later flag edits change this wrapper and
             // not the source object.
             this.Id = c.Id;
-            this.CustomerId = c.CustomerId; ;
+            this.CustomerId = c.CustomerId;
             this.ChipTypeId = c.ChipTypeId;
             this.IsBlack = c.IsBlack;
             this.ToWash = c.ToWash;

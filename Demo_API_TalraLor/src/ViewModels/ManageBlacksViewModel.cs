@@ -49,9 +49,7 @@ namespace Demo_API_TalraLor.ViewModels
             // Needs vm.ChipsVM and vm.BlacksVM loaded before this constructor runs.
             foreach (ChipViewModel chip in vm.ChipsVM.Chips)
             {
-                ChipService cs = new ChipService(chip, rinceFactory, washFactory, blackFactory);
-
-                ChipUI chipUI = new ChipUI(chip, vm, cs);
+                ChipUI chipUI = new ChipUI(chip, vm, new ChipService(chip, rinceFactory, washFactory, blackFactory));
 
                 // A chip counts as black when any blacks entry has its Id. This is a snapshot
                 // taken once, at construction.

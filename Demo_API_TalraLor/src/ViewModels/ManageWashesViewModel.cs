@@ -49,9 +49,7 @@ namespace Demo_API_TalraLor.ViewModels
             // Needs vm.ChipsVM and vm.WashesVM loaded before this constructor runs.
             foreach (ChipViewModel chip in vm.ChipsVM.Chips)
             {
-                ChipService cs = new ChipService(chip, rinceFactory, washFactory, blackFactory);
-
-                ChipUI chipUI = new ChipUI(chip, vm, cs);
+                ChipUI chipUI = new ChipUI(chip, vm, new ChipService(chip, rinceFactory, washFactory, blackFactory));
 
                 // A chip is marked for washing when any washes entry has its Id. This is a
                 // snapshot taken once, at construction.
