@@ -18,10 +18,6 @@ namespace Demo_API_TalraLor.ViewModels
         private readonly IOrderFactory _orderFactory;
         private readonly string _orderInternalRemark;
 
-
-        // NEW FEATURE : Orders To be done in a required Number of Days
-
-
         private ICommand _getFromNbDays;
         public ICommand CmdGetFromNbDays {
             get
@@ -75,7 +71,7 @@ namespace Demo_API_TalraLor.ViewModels
 
             // First() throws if no delivery point or no product is loaded.
             var deliveryPointId = Vm.DeliveryPointsVM.Entities.First().Id;
-            var productNo = (int)Vm.ProductsVM.Products.First().ProductNo;
+            var productNo = Vm.ProductsVM.Products.First().ProductNo;
 
             // The remark marker is stored so FindExistingEntity can find this test order again;
             // the retrieval date is 100 days ahead.
