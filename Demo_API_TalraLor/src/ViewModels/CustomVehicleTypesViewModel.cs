@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
 using System.Windows.Threading;
+using TalraLor.JallaNo.Data.BusinessModels.Contracts;
 using TalraLor.JallaNo.Data.BusinessModels.Orders;
 using TalraLor.JallaNo.Data.BusinessModels.Orders.Contracts;
 using TalraLor.JallaNo.Data.BusinessModels.Orders.Factories;
@@ -66,7 +67,7 @@ namespace Demo_API_TalraLor.ViewModels
         {
             // New entities use id 0 and the fixed test name, so FindExistingEntity can find them
             // again.
-            return _customVehicleTypeFactory.Create(0, _customVehicleTypeName, true, 3,new DateTime(1800, 1, 1, 1, 0, 0), userId);
+            return _customVehicleTypeFactory.Create(0, _customVehicleTypeName, true, 3, DateExtensions.Never, userId);
         }
 
         protected override ICustomVehicleType EditExistingEntity(ICustomVehicleType existingEntity)
